@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public partial class SingleCameraSwitch : MonoBehaviour {
+
+	void Start () {
+		mcamera = GameObject.Find ("Camera");
+		yicamera = GameObject.Find ("Camerayizhuan");
+	}
+
+	/// <summary>
+	/// Switches view from the main camera to "Camerayizhuan".
+	/// </summary>
+	void OnTriggerEnter()
+	{
+		yicamera.GetComponent<Camera> ().enabled = true;
+		mcamera.GetComponent<Camera> ().enabled = false;
+	}
+}
