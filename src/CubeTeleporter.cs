@@ -1,6 +1,7 @@
 using UnityEngine;
 
 public partial class CubeTeleporter : MonoBehaviour {
+	private GameObject CubeI;
 	void Start () {
 		CubeI = GameObject.Find("Cube");
 	}

@@ -1,6 +1,12 @@
 using UnityEngine;
 
 public partial class FirstStageController : MonoBehaviour {
+	private GameObject CubeI;
+	private GameObject tail1;
+	private GameObject tail2;
+	private camera mainCamera;
+	private GameObject planee;
+	private Material bluecub;
 	void Start () {
 		CubeI = GameObject.Find("Cube");
 		tail1 = GameObject.Find ("tail01");

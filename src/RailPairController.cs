@@ -1,6 +1,10 @@
 using UnityEngine;
 
 public partial class RailPairController : MonoBehaviour {
+	public GameObject railOne;
+	public GameObject railTwo;
+	private float collisionCount;
+	private float resetFlag;
 	void FixedUpdate () {
 		// Before any collision the rails are sunk once; after one, they keep rising.
 		if (collisionCount != 0) 

@@ -1,6 +1,12 @@
 using UnityEngine;
 
 public partial class RoadScaler : MonoBehaviour {
+	private Transform ownTransform;
+	private float baseScaleX;
+	private float baseScaleY;
+	private float baseScaleZ;
+	private float scaleDone;
+	private float shrinkTimer;
 	void Start () {
 		ownTransform = gameObject.GetComponent<Transform> ();
 		baseScaleX = ownTransform.localScale.x;

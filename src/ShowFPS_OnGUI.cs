@@ -88,7 +88,7 @@ public class ShowFPS_OnGUI : MonoBehaviour
         if(cubsl.banben == 3)
         {
         GUI.Label(new Rect (Screen.width-60, 0, 200, 200), "FPS: "+m_FPS, a);
-        GUI.Label(new Rect (0, Screen.height-15, 200, 200), "The Samsara(norlmal speed, lite, non-death edition)",a);
+        GUI.Label(new Rect (0, Screen.height-15, 200, 200), "The Samsara(normal speed, lite, non-death edition)",a);
         }
         if(cubsl.banben == 4)
         {

@@ -1,6 +1,8 @@
 using UnityEngine;
 
 public partial class SingleCameraSwitch : MonoBehaviour {
+	private GameObject mcamera;
+	private GameObject yicamera;
 
 	void Start () {
 		mcamera = GameObject.Find ("Camera");

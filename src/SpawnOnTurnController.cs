@@ -1,12 +1,19 @@
 using UnityEngine;
 
 public partial class SpawnOnTurnController : MonoBehaviour {
+	private GameObject CubeI;
+	private GameObject caidan;
+	private Transform caidantf;
+	private Transform cubetf;
+	private CubeController cubescript;
+	private float spawnEnabled;
+	private float previousTurn;
 	void Start () {
 		CubeI = GameObject.Find("Cube");
 		caidan = GameObject.Find ("other/0123");
 		caidantf = caidan.GetComponent<Transform> ();
 		cubetf = CubeI.GetComponent<Transform> ();
-		cubescript = CubeI.GetComponent<cube> ();
+		cubescript = CubeI.GetComponent<CubeController> ();
 	}
 	void FixedUpdate () {
 		// Spins the pickup 1 degree per physics step.

@@ -3,6 +3,7 @@ using UnityEngine.SceneManagement;
 
 
 public partial class game : MonoBehaviour {
+	private GameObject targetObject;
 	void Start () {
 		targetObject = GameObject.Find ("T");
 	}

@@ -4,7 +4,7 @@ public partial class haloo : MonoBehaviour {
 	void Start () {
 		rendsetting = this.gameObject.GetComponent<Light>();
 		CubeI = GameObject.Find ("Cube");
-		cubescript = CubeI.GetComponent<cube> ();
+		cubescript = CubeI.GetComponent<CubeController> ();
 		cube_tf = CubeI.GetComponent<Transform> ();
 		ownTransform = this.gameObject.GetComponent<Transform> ();
 	}

@@ -1,8 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// Empty component with no behaviour.
+/// Halo light near the cube; its behaviour is in haloo.2.cs.
 /// </summary>
-public class haloo : MonoBehaviour
+public partial class haloo : MonoBehaviour
 {
+    private Light rendsetting;
+    private GameObject CubeI;
+    private CubeController cubescript;
+    private Transform cube_tf;
+    private Transform ownTransform;
 }

@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public class r8tiger : MonoBehaviour
 {
-    public bianliang cubeScript;
+    public CubeController cubeScript;
     private Material r9m;
     private GameObject camm;
     private float cc;
@@ -17,7 +17,7 @@ public class r8tiger : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        cubeScript = GameObject.Find("Cube").GetComponent<bianliang>();
+        cubeScript = GameObject.Find("Cube").GetComponent<CubeController>();
         r9m = Resources.Load<Material>("materials/r9main");
         camm = GameObject.Find("Camera");
     }

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class sanmo : MonoBehaviour
+public partial class sanmo : MonoBehaviour
 {
     private GameObject CubeI;
     private GameObject tail1;
@@ -22,7 +22,7 @@ public class sanmo : MonoBehaviour
 
     /// <summary>
     /// Teleports the cube to a fixed point and paints the cube and both tails red; c counts entries
-    /// but is not read.
+    /// and then the steps after them, from which sanmo.2.cs tilts the camera.
     /// </summary>
     void OnTriggerEnter()
     {

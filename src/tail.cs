@@ -1,10 +1,15 @@
 using UnityEngine;
 
 public partial class tail : MonoBehaviour {
+	public GameObject tail1;
+	public GameObject tail2;
+	private GameObject CubeI;
+	private Transform cubetf;
+	private CubeController cubescript;
 	void Start () {
 		CubeI = GameObject.Find ("Cube");
 		cubetf = gameObject.GetComponent<Transform>();
-		cubescript = CubeI.GetComponent<cube> ();
+		cubescript = CubeI.GetComponent<CubeController> ();
 	}
 	void FixedUpdate () {
 		if (cubescript.turn != 0) {
