@@ -112,12 +112,15 @@ public class StageTests
         Stage.Load(() => Stage.Box("eight", new Vector3(0, 0, 20)).AddComponent<r8tiger>());
         Assert.Equal(Color.white, main.color);
         Stage.Follow.camera_speed = 0;
-        Stage.Enter("eight");
-        Assert.Equal(8 - 1.5f, GameObject.Find("Camera").transform.position.y, 3);
+        for (int entry = 0; entry < 12; entry++)
+        {
+            Stage.Enter("eight");
+            float[] channels = { main.color.r, main.color.g, main.color.b };
+            Assert.All(channels, channel => Assert.InRange(channel, 0, 1));
+            Assert.True(channels.Count(channel => channel >= 0.5f) >= 2);
+        }
+        Assert.Equal(8 - 12 * 1.5f, GameObject.Find("Camera").transform.position.y, 3);
         Assert.Equal(1, Stage.Controller.r8);
-        float[] channels = { main.color.r, main.color.g, main.color.b };
-        Assert.All(channels, channel => Assert.InRange(channel, 0, 1));
-        Assert.True(channels.Count(channel => channel >= 0.5f) >= 2);
     }
 
     [Fact]
