@@ -38,6 +38,9 @@ public class r6start : MonoBehaviour
     void OnTriggerEnter()
     {
         c = 1;
-        rstart = 1;
+        if(rstart == 0)
+        {
+            rstart = 1;
+        }
     }
 }

@@ -8,6 +8,7 @@ public partial class sanmo : MonoBehaviour
     private Camera CAM;
     private Transform CAMTF;
     private Material redcub;
+    private Vector3 tilt;
     // Start is called before the first frame update
     private float c;
     void Start()
@@ -17,6 +18,7 @@ public partial class sanmo : MonoBehaviour
         tail2 = GameObject.Find("tail02");
         CAM = GameObject.Find("Camerasan").GetComponent<Camera>();
         CAMTF = GameObject.Find("Camerasan").GetComponent<Transform>();
+        tilt = CAMTF.localEulerAngles;
         redcub = Resources.Load<Material>("materials/redcube");
     }
 

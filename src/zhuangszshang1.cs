@@ -43,8 +43,8 @@ public class zhuangszshang1 : MonoBehaviour
                 {
                     ee = 1f;
                 }
-                // ee stays 1 after the first peak, so repeat triggers skip the rise and go
-                // straight to the descent.
+                // ee stays 1 after the first peak, so after a repeat trigger each rise is undone by
+                // the descent in the same frame until it is below -17 again.
                 if(ee == 1)
                 {
                     if(zhuangss.transform.position.y>-17)
@@ -61,8 +61,12 @@ public class zhuangszshang1 : MonoBehaviour
     }
     void OnTriggerEnter()
     {
-        // Adds 996, four short of the 1000 lowered, leaving it below its scene height to climb.
-        zhuangss.transform.position = zhuangss.transform.position + new Vector3(0,996,0);
+        // The first entry adds 996, four short of the 1000 lowered, leaving it below its scene
+        // height to climb.
+        if(dd == 0)
+        {
+            zhuangss.transform.position = zhuangss.transform.position + new Vector3(0,996,0);
+        }
         dd = 12;
         ff = 11;
     }

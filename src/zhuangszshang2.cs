@@ -73,7 +73,7 @@ public class zhuangszshang2 : MonoBehaviour
             gg = 2;
             zhuangss.transform.position = zhuangss.transform.position + new Vector3(0,996,0);
         }
-        else
+        else if(gg == 0)
         {
             gg = 1;
         }

@@ -74,6 +74,12 @@ public class LevelTests
         Assert.Equal(-17.2f, Height("second"), 3);
         Stage.Frames(2);
         Assert.Equal(-17.6f, Height("second"), 3);
+        Stage.Enter("pillar");
+        Stage.Enter("pillar2");
+        Stage.Enter("pillar2");
+        Stage.Frames(10);
+        Assert.Equal(-17.2f, Height("first"), 3);
+        Assert.Equal(-17.2f, Height("second"), 3);
     }
 
     [Fact]
@@ -102,6 +108,8 @@ public class LevelTests
         Stage.Frames(3);
         Assert.Equal(0, Height("hidden"));
         Assert.Equal(-0.2f, Height("Plane"), 4);
+        Stage.Enter("six");
+        Assert.Equal(0, Height("hidden"));
     }
 
     [Fact]
@@ -125,16 +133,24 @@ public class LevelTests
     [Fact]
     public void PlaneRisesAfterTheFirstTurnAndRests()
     {
-        Stage.Load(() => Piece("plane", 91).AddComponent<MeshRenderer>().gameObject.AddComponent<sanpingmian>());
+        Stage.Load(() =>
+        {
+            Piece("plane", 91).AddComponent<MeshRenderer>().gameObject.AddComponent<sanpingmian>();
+            Piece("other plane", 91).AddComponent<MeshRenderer>().gameObject.AddComponent<PlaneRiseOnTurn>();
+        });
         Stage.Frames(10);
         Assert.Equal(-5, Height("plane"));
+        Assert.Equal(-5, Height("other plane"));
         Assert.False(GameObject.Find("plane").GetComponent<MeshRenderer>().enabled);
+        Assert.False(GameObject.Find("other plane").GetComponent<MeshRenderer>().enabled);
         Stage.Run();
         Stage.Tap();
         Stage.Frames(1);
         Assert.Equal(-4.85f, Height("plane"), 4);
+        Assert.Equal(-4.8f, Height("other plane"), 4);
         Stage.Frames(10);
         Stage.Near(new Vector3(499, -4, 499), GameObject.Find("plane").transform.position);
+        Stage.Near(new Vector3(499, -4, 499), GameObject.Find("other plane").transform.position);
     }
 
     [Fact]

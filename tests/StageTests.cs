@@ -43,7 +43,9 @@ public class StageTests
         Stage.Frames(1);
         Stage.Near(new Vector3(2, 2, 0), tilted.localEulerAngles);
         Stage.Frames(100);
-        Stage.Near(new Vector3(136, 46, 0), tilted.localEulerAngles);
+        Stage.Near(Quaternion.Euler(136, 46, 0).eulerAngles, tilted.localEulerAngles);
+        Stage.Frames(1);
+        Stage.Near(Quaternion.Euler(136, 46, 0).eulerAngles, tilted.localEulerAngles);
     }
 
     [Fact]

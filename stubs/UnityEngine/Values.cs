@@ -46,7 +46,15 @@ namespace UnityEngine
     {
         public Vector3 eulerAngles;
 
-        public static Quaternion Euler(float x, float y, float z) => new Quaternion { eulerAngles = new Vector3(x, y, z) };
+        /// <summary>Read back as the engine reads a rotation: x within -90..90, each angle within 0..360.</summary>
+        public static Quaternion Euler(float x, float y, float z)
+        {
+            x = Wrap(x);
+            if (x > 90 && x < 270) { x = 180 - x; y += 180; z += 180; }
+            return new Quaternion { eulerAngles = new Vector3(Wrap(x), Wrap(y), Wrap(z)) };
+        }
+
+        static float Wrap(float angle) => (angle % 360 + 360) % 360;
 
         public static Quaternion Lerp(Quaternion a, Quaternion b, float t)
         {

@@ -1,10 +1,17 @@
 using UnityEngine;
 
-public partial class sanpingmian : MonoBehaviour {
+/// <summary>
+/// Another version of sanpingmian: hides the plane, then raises it 0.1 per frame once the cube has turned.
+/// </summary>
+public partial class PlaneRiseOnTurn : MonoBehaviour {
+	private float risenFrames;
+	private GameObject CubeI;
+	private CubeController cubescript;
+	private float positionReset;
 	void Start () {
 		risenFrames = 0F;
 		CubeI = GameObject.Find("Cube");
-		cubescript = CubeI.GetComponent<cube> ();
+		cubescript = CubeI.GetComponent<CubeController> ();
 		positionReset = 0;
 	}
 	void FixedUpdate () {
