@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Another version of sanpingmian: hides the plane, then raises it 0.1 per frame once the cube has turned.
+/// Another version of sanpingmian: hides the plane, then raises it 0.1 per frame once the cube has
+/// turned.
 /// </summary>
 public partial class PlaneRiseOnTurn : MonoBehaviour {
 	private float risenFrames;
