@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Halo light near the cube; its behaviour is in haloo.2.cs.
+/// Halo light near the cube; its behaviour is in haloo.Glow.cs.
 /// </summary>
 public partial class haloo : MonoBehaviour
 {

@@ -24,7 +24,7 @@ public partial class sanmo : MonoBehaviour
 
     /// <summary>
     /// Teleports the cube to a fixed point and paints the cube and both tails red; c counts entries
-    /// and then the steps after them, from which sanmo.2.cs tilts the camera.
+    /// and then the steps after them, from which sanmo.Tilt.cs tilts the camera.
     /// </summary>
     void OnTriggerEnter()
     {
