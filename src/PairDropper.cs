@@ -18,8 +18,7 @@ public class PairDropper : MonoBehaviour
         // snap to their hard-coded positions.
         if(b!=0)
         {
-            Vector3 a = firstObject.transform.position;
-            if(a.y < -4.7f)
+            if(firstObject.transform.position.y < -4.7f)
             {
                 firstObject.transform.position = new Vector3(0,0.02f,0) + firstObject.transform.position;
             }

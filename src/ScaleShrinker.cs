@@ -45,10 +45,9 @@ public class ScaleShrinker : MonoBehaviour
         }
         if(xiao!=0)
         {
-            Vector3 d = tf.localScale;
             // Each step removes a tenth of the original size, stopping within 0.1 of it; xiao
             // counts down from 200000.
-            if(d.x > a+0.1f)
+            if(tf.localScale.x > a+0.1f)
             {
                 if(tf.localScale.z > c+0.1f)
                 {tf.localScale = tf.localScale - new Vector3(a/10,0,c/10);}

@@ -24,13 +24,12 @@ public class TailSpawner : MonoBehaviour
         {
             if(cubescript.turn % 2 == 0)
             {
-                // 0.017453292 converts degrees to radians; the piece is 0.7 behind on the heading,
-                // and the odd case is rotated 90°.
-                Instantiate(tail1,cubetf.position + 0.7f*new Vector3(-Mathf.Cos(0.017453292f*cubetf.eulerAngles.y),0,Mathf.Sin(0.017453292f*cubetf.eulerAngles.y)),this.gameObject.transform.rotation);
+                // The piece is 0.7 behind on the heading, and the odd case is rotated 90°.
+                Instantiate(tail1,cubetf.position + 0.7f*new Vector3(-Mathf.Cos(Mathf.Deg2Rad*cubetf.eulerAngles.y),0,Mathf.Sin(Mathf.Deg2Rad*cubetf.eulerAngles.y)),this.gameObject.transform.rotation);
             }
             else
             {
-                Instantiate(tail2,cubetf.position + 0.7f*new Vector3(-Mathf.Cos(0.017453292f*(cubetf.eulerAngles.y-90)),0,Mathf.Sin(0.017453292f*(cubetf.eulerAngles.y-90))),this.gameObject.transform.rotation);
+                Instantiate(tail2,cubetf.position + 0.7f*new Vector3(-Mathf.Cos(Mathf.Deg2Rad*(cubetf.eulerAngles.y-90)),0,Mathf.Sin(Mathf.Deg2Rad*(cubetf.eulerAngles.y-90))),this.gameObject.transform.rotation);
             }
         }
     }

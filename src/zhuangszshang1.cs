@@ -32,10 +32,9 @@ public class zhuangszshang1 : MonoBehaviour
         {
             if(dd != 0f)
             {
-                Vector3 aa = zhuangss.transform.position;
                 // Rises 0.8 per frame below -16.5; once ee is set the descent of 1.2 per frame
                 // runs in the same frame.
-                if(aa.y<-16.5f)
+                if(zhuangss.transform.position.y<-16.5f)
                 {
                     zhuangss.transform.position = zhuangss.transform.position + new Vector3(0,0.8f,0);
                 }

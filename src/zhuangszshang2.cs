@@ -35,10 +35,9 @@ public class zhuangszshang2 : MonoBehaviour
         {
             if(dd != 0f)
             {
-                Vector3 aa = zhuangss.transform.position;
                 // Rises 0.8 per frame to -16.5, then ee latches and it sinks 1.2 per frame until
                 // below -17.
-                if(aa.y<-16.5f)
+                if(zhuangss.transform.position.y<-16.5f)
                 {
                     zhuangss.transform.position = zhuangss.transform.position + new Vector3(0,0.8f,0);
                 }

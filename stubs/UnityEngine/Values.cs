@@ -70,7 +70,7 @@ namespace UnityEngine
 
         public static Vector3 operator *(Quaternion rotation, Vector3 v)
         {
-            Vector3 r = rotation.eulerAngles * 0.017453292f;
+            Vector3 r = rotation.eulerAngles * Mathf.Deg2Rad;
             v = new Vector3(v.x * Mathf.Cos(r.z) - v.y * Mathf.Sin(r.z), v.x * Mathf.Sin(r.z) + v.y * Mathf.Cos(r.z), v.z);
             v = new Vector3(v.x, v.y * Mathf.Cos(r.x) - v.z * Mathf.Sin(r.x), v.y * Mathf.Sin(r.x) + v.z * Mathf.Cos(r.x));
             return new Vector3(v.x * Mathf.Cos(r.y) + v.z * Mathf.Sin(r.y), v.y, v.z * Mathf.Cos(r.y) - v.x * Mathf.Sin(r.y));
@@ -109,6 +109,7 @@ namespace UnityEngine
 
     public static class Mathf
     {
+        public const float Deg2Rad = 0.017453292f;
         public static float Abs(float f) => System.Math.Abs(f);
         public static float Sin(float f) => (float)System.Math.Sin(f);
         public static float Cos(float f) => (float)System.Math.Cos(f);
