@@ -6,19 +6,19 @@ using UnityEngine;
 /// </summary>
 public class ScaleShrinker : MonoBehaviour
 {
-    private Transform tf;
-    private float a;
-    private float b;
-    private float c;
-    private float cc;
-    private float xiao;
+    private Transform ownTransform;
+    private float baseScaleX;
+    private float baseScaleY;
+    private float baseScaleZ;
+    private float scaleDone;
+    private float shrinkTimer;
     // Start is called before the first frame update
     void Start()
     {
-        tf = this.gameObject.GetComponent<Transform>();
-        a = tf.localScale.x;
-        b = tf.localScale.y;
-        c = tf.localScale.z;
+        ownTransform = this.gameObject.GetComponent<Transform>();
+        baseScaleX = ownTransform.localScale.x;
+        baseScaleY = ownTransform.localScale.y;
+        baseScaleZ = ownTransform.localScale.z;
     }
 
     // Update is called once per frame
@@ -26,37 +26,37 @@ public class ScaleShrinker : MonoBehaviour
     {
         // A scale of exactly 2 on x or z picks the stretched axis; the other axis's stored size is
         // zeroed so it never shrinks.
-        if(cc==0)
+        if(scaleDone==0)
         {
-            if(a ==2)
+            if(baseScaleX ==2)
             {
                 // E.g. scale (2,1,1) becomes (6,1,1); y and z are multiplied by 3 then reduced by
                 // twice themselves.
-                tf.localScale = tf.localScale*3-new Vector3(0,b*2,c*2);
-                cc = 20;
-                c = 0;
+                ownTransform.localScale = ownTransform.localScale*3-new Vector3(0,baseScaleY*2,baseScaleZ*2);
+                scaleDone = 20;
+                baseScaleZ = 0;
             }
-            if(c ==2)
+            if(baseScaleZ ==2)
             {
-                tf.localScale = tf.localScale*3-new Vector3(a*2,b*2,0);
-                cc = 20;
-                a = 0;
+                ownTransform.localScale = ownTransform.localScale*3-new Vector3(baseScaleX*2,baseScaleY*2,0);
+                scaleDone = 20;
+                baseScaleX = 0;
             }
         }
-        if(xiao!=0)
+        if(shrinkTimer!=0)
         {
-            // Each step removes a tenth of the original size, stopping within 0.1 of it; xiao
-            // counts down from 200000.
-            if(tf.localScale.x > a+0.1f)
+            // Each step removes a tenth of the original size, stopping within 0.1 of it;
+            // shrinkTimer counts down from 200000.
+            if(ownTransform.localScale.x > baseScaleX+0.1f)
             {
-                if(tf.localScale.z > c+0.1f)
-                {tf.localScale = tf.localScale - new Vector3(a/10,0,c/10);}
+                if(ownTransform.localScale.z > baseScaleZ+0.1f)
+                {ownTransform.localScale = ownTransform.localScale - new Vector3(baseScaleX/10,0,baseScaleZ/10);}
             }
-            xiao = xiao - 1;
+            shrinkTimer = shrinkTimer - 1;
         }
     }
     void OnCollisionEnter()
     {
-        xiao = 200000f;
+        shrinkTimer = 200000f;
     }
 }
