@@ -5,7 +5,7 @@ public class BlueCubeSwitch : MonoBehaviour
     private GameObject CubeI;
     private GameObject tail1;
     private GameObject tail2;
-    private camera CAM;
+    private camera mainCamera;
     private GameObject planee;
     private Material bluecub;
     // Start is called before the first frame update
@@ -14,7 +14,7 @@ public class BlueCubeSwitch : MonoBehaviour
         CubeI = GameObject.Find("Cube");
         tail1 = GameObject.Find("tail01");
         tail2 = GameObject.Find("tail02");
-        CAM = GameObject.Find("Camera").GetComponent<camera>();
+        mainCamera = GameObject.Find("Camera").GetComponent<camera>();
         planee = GameObject.Find("Plane");
         bluecub = Resources.Load<Material>("materials/bluecube");
     }
@@ -34,8 +34,8 @@ public class BlueCubeSwitch : MonoBehaviour
         CubeI.GetComponent<MeshRenderer>().material = bluecub;
         tail2.GetComponent<MeshRenderer>().material = bluecub;
         tail1.GetComponent<MeshRenderer>().material = bluecub;
-        CAM.camera_speed = 3.2f;
-        CAM.camera_to_cube = CAM.camera_to_cube/1.5f;
+        mainCamera.camera_speed = 3.2f;
+        mainCamera.camera_to_cube = mainCamera.camera_to_cube/1.5f;
         planee.GetComponent<MeshRenderer>().enabled = true;
     }
 }

@@ -3,12 +3,12 @@ using UnityEngine.SceneManagement;
 
 public class GameControls : MonoBehaviour
 {
-    private GameObject TT;
+    private GameObject targetObject;
     private float c;
     // Start is called before the first frame update
     void Start()
     {
-        TT = GameObject.Find("T");
+        targetObject = GameObject.Find("T");
     }
 
     // Update is called once per frame
@@ -21,13 +21,13 @@ public class GameControls : MonoBehaviour
         }
         if(Input.GetKeyDown(KeyCode.T))
         {
-            TT.transform.position = TT.transform.position + new Vector3(500,0,0);
+            targetObject.transform.position = targetObject.transform.position + new Vector3(500,0,0);
         }
         // On the first frame "T" is moved 1000 along -x; each T press then moves it 500 back, so
         // two presses restore its scene position.
         if(c==0)
         {
-            TT.transform.position = TT.transform.position - new Vector3(1000,0,0);
+            targetObject.transform.position = targetObject.transform.position - new Vector3(1000,0,0);
             c = c+1;
         }
     }

@@ -7,8 +7,8 @@ public class ObjectSpawner : MonoBehaviour
     private Transform cubetf;
     private GameObject CubeI;
     private CubeController cubescript;
-    private float cc;
-    private float ttt;
+    private float spawnEnabled;
+    private float previousTurn;
     // Start is called before the first frame update
     void Start()
     {
@@ -26,7 +26,7 @@ public class ObjectSpawner : MonoBehaviour
         caidantf.localEulerAngles = caidantf.localEulerAngles + new Vector3(0,1,0);
         // Spawns one copy per change in turn count, only after this trigger has armed it and once
         // turning has begun.
-        if(cc != 0 && ttt != cubescript.turn && cubescript.turn != 0)
+        if(spawnEnabled != 0 && previousTurn != cubescript.turn && cubescript.turn != 0)
         {
             if(cubescript.turn % 2 == 0)
             {
@@ -39,10 +39,10 @@ public class ObjectSpawner : MonoBehaviour
             }
         }
         // Stored every step so the next step sees only a new turn.
-        ttt = cubescript.turn;
+        previousTurn = cubescript.turn;
     }
     void OnTriggerEnter()
     {
-        cc = 123411f;
+        spawnEnabled = 123411f;
     }
 }

@@ -8,15 +8,15 @@ public class PairDropper : MonoBehaviour
 {
     public GameObject firstObject;
     public GameObject secondObject;
-    private float b;
-    private float c;
+    private float collisionCount;
+    private float resetFlag;
 
     // Update is called once per frame
     void FixedUpdate()
     {
-        // While b is nonzero, both objects climb 0.02 per fixed step until y reaches -4.7, then
-        // snap to their hard-coded positions.
-        if(b!=0)
+        // While collisionCount is nonzero, both objects climb 0.02 per fixed step until y reaches
+        // -4.7, then snap to their hard-coded positions.
+        if(collisionCount!=0)
         {
             if(firstObject.transform.position.y < -4.7f)
             {
@@ -25,7 +25,7 @@ public class PairDropper : MonoBehaviour
             else
             {
                 firstObject.transform.position = new Vector3(62.28f,-4.7f,142.7f);
-                b = 0;
+                collisionCount = 0;
             }
             if(secondObject.transform.position.y < -4.7f)
             {
@@ -34,16 +34,16 @@ public class PairDropper : MonoBehaviour
             else
             {
                 secondObject.transform.position = new Vector3(67.68f,-4.7f,137.56f);
-                // Either object reaching the top clears b, so the other may stop short of its
-                // resting point.
-                b = 0;
+                // Either object reaching the top clears collisionCount, so the other may stop
+                // short of its resting point.
+                collisionCount = 0;
             }
         }
-        else if(c == 0)
+        else if(resetFlag == 0)
         {
             firstObject.transform.position = firstObject.transform.position - new Vector3(0,1000,0);
             secondObject.transform.position = secondObject.transform.position - new Vector3(0,1000,0);
-            c=c+1;
+            resetFlag=resetFlag+1;
         }
     }
     void OnCollisionEnter()
@@ -52,6 +52,6 @@ public class PairDropper : MonoBehaviour
         // height and climbs back.
         firstObject.transform.position = new Vector3(0,998f,0) + firstObject.transform.position;
         secondObject.transform.position = new Vector3(0,998f,0) + secondObject.transform.position;
-        b = b + 1;
+        collisionCount = collisionCount + 1;
     }
 }

@@ -2,18 +2,18 @@ using UnityEngine;
 
 public class sanpingmian : MonoBehaviour
 {
-    private float hei;
+    private float risenFrames;
     private GameObject CubeI;
     private CubeController cubescript;
-    private float cc;
+    private float positionReset;
     private float stopp;
     // Start is called before the first frame update
     void Start()
     {
-        hei = 0;
+        risenFrames = 0;
         CubeI = GameObject.Find("Cube");
         cubescript = CubeI.GetComponent<CubeController>();
-        cc = 0;
+        positionReset = 0;
         stopp = 0;
     }
 
@@ -22,17 +22,17 @@ public class sanpingmian : MonoBehaviour
     {
         // First fixed step hides this plane: 96 down and renderer off, though it then rises while
         // invisible.
-        if(cc == 0)
+        if(positionReset == 0)
         {
         this.transform.position = this.transform.position - new Vector3 (0,96,0);
         this.gameObject.GetComponent<MeshRenderer>().enabled = false;
-        cc = 123456789f;
+        positionReset = 123456789f;
         }
         // Starts once the cube has turned; rises 0.15 per step to y -4, then jumps to a fixed
         // point and stops for good.
         if(cubescript.turn != 0 && stopp == 0)
         {
-            hei++;
+            risenFrames++;
             if(transform.position.y < -4)
             {
                 transform.position = transform.position + new Vector3(0,0.15f,0);
