@@ -2,7 +2,7 @@ using UnityEngine;
 
 public partial class haloo : MonoBehaviour {
 	void Start () {
-		rendsetting = this.gameObject.GetComponent<Light>();
+		haloLight = this.gameObject.GetComponent<Light>();
 		CubeI = GameObject.Find ("Cube");
 		cubescript = CubeI.GetComponent<CubeController> ();
 		cube_tf = CubeI.GetComponent<Transform> ();
@@ -17,13 +17,13 @@ public partial class haloo : MonoBehaviour {
 		{
 			if (distance < 200F) {
 				// It grows 2 per physics step with no upper limit, but only when the cube is near.
-				rendsetting.range += 2F;
+				haloLight.range += 2F;
 			}
 		}
 		else{
 			// It shrinks 0.5 per step and stops once it is no longer above 2.
-			if (rendsetting.range > 2F) {
-				rendsetting.range -= 0.5F;
+			if (haloLight.range > 2F) {
+				haloLight.range -= 0.5F;
 			}
 		}
 	

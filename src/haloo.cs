@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public partial class haloo : MonoBehaviour
 {
-    private Light rendsetting;
+    private Light haloLight;
     private GameObject CubeI;
     private CubeController cubescript;
     private Transform cube_tf;
