@@ -11,7 +11,7 @@ public class ShowFPS_OnGUI : MonoBehaviour
     float m_FPS;
     public float fpsMeasuringDelta = 2.0f;
     private float combo;
-    private CubeController cubsl;
+    private CubeController cubescript;
     private Transform cube_tf;
     public float aa;
     public float bbc;
@@ -20,7 +20,7 @@ public class ShowFPS_OnGUI : MonoBehaviour
     void Start()
     {
         timePassed = 0.0f;
-            cubsl = GameObject.Find("Cube").GetComponent<CubeController>();
+            cubescript = GameObject.Find("Cube").GetComponent<CubeController>();
             cube_tf  = GameObject.Find("Cube").GetComponent<Transform>();
         aa = Screen.width/2-150;
         bbc = Screen.height/2-60;
@@ -54,11 +54,11 @@ public class ShowFPS_OnGUI : MonoBehaviour
         }
         if (GUI.Button(new Rect(Screen.width/7*2,0,Screen.width/7,Screen.height/20),"S"))
         {
-            cubsl.banben = 4;
+            cubescript.banben = 4;
         }
         if (GUI.Button(new Rect(Screen.width/7*3,0,Screen.width/7,Screen.height/20),"O"))
         {
-            cubsl.banben = 3;
+            cubescript.banben = 3;
         }
         // M and N nudge the cube 0.1 along z, backward and forward.
         if (GUI.Button(new Rect(Screen.width/7*5,0,Screen.width/7,Screen.height/20),"M"))
@@ -73,7 +73,7 @@ public class ShowFPS_OnGUI : MonoBehaviour
         // screen rather than removed.
         if (GUI.Button(new Rect(aa,bbc,300,120),"Start"))//指定窗口中显示“开始游戏”按钮
         {//如果用户单击了这个窗口中央的按钮
-            cubsl.startt = true;
+            cubescript.startt = true;
             aa = 99999;
             bbc = 999999;
             //开始游戏 
@@ -85,12 +85,12 @@ public class ShowFPS_OnGUI : MonoBehaviour
         a.fontSize=15;
      
         // The FPS and edition labels show only for banben 3 or 4.
-        if(cubsl.banben == 3)
+        if(cubescript.banben == 3)
         {
         GUI.Label(new Rect (Screen.width-60, 0, 200, 200), "FPS: "+m_FPS, a);
         GUI.Label(new Rect (0, Screen.height-15, 200, 200), "The Samsara(normal speed, lite, non-death edition)",a);
         }
-        if(cubsl.banben == 4)
+        if(cubescript.banben == 4)
         {
         GUI.Label(new Rect (Screen.width-60, 0, 200, 200), "FPS: "+m_FPS, a);
         GUI.Label(new Rect (0, Screen.height-15, 200, 200), "The Samsara(low speed, lite, non-death edition)",a);
