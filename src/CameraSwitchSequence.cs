@@ -11,9 +11,9 @@ public class CameraSwitchSequence : MonoBehaviour
     private GameObject cam4;
     private GameObject planee;
     private float c;
-    private float sd;
+    private float glideSteps;
     private float cami; 
-    private CameraFilterPack_Blur_Movie cammm;
+    private CameraFilterPack_Blur_Movie blur;
     private float vcam;
     private float a=0.05f;
     // Start is called before the first frame update
@@ -23,7 +23,7 @@ public class CameraSwitchSequence : MonoBehaviour
         cam4 = GameObject.Find("Camera4");
         mcam = GameObject.Find("Camera");
         planee = GameObject.Find("Plane");
-        cammm = cam4.GetComponent<CameraFilterPack_Blur_Movie>();
+        blur = cam4.GetComponent<CameraFilterPack_Blur_Movie>();
     }
 
     // Update is called once per frame
@@ -33,28 +33,28 @@ public class CameraSwitchSequence : MonoBehaviour
         // further reduction.
         if(vcam == 1)
         {
-            cammm.Radius = cammm.Radius - 10f; 
-            if(cammm.Radius<11)
+            blur.Radius = blur.Radius - 10f; 
+            if(blur.Radius<11)
             {
-                cammm.Radius = 0;
+                blur.Radius = 0;
                 vcam = 2;
             }
         }
         if(c == 1)
         {
-            sd=sd+1;
+            glideSteps=glideSteps+1;
             // The lerp factor grows by 0.01 each step from 0.05, so cam4 closes in faster as the
             // glide goes on.
             a = a + 0.01f;
             planee.transform.position = new Vector3(0,-1000f,0);
-            if(sd<100)
+            if(glideSteps<100)
             {
                 cam4.transform.rotation = Quaternion.Lerp(cam4.transform.rotation,mcam.transform.rotation,a);
                 cam4.transform.position = Vector3.Lerp(cam4.transform.position, mcam.transform.position, a);
             }
             // After step 99 the switch is reapplied every fixed step; cami makes the
             // camera_to_cube and speed change happen once.
-            if(sd>99)
+            if(glideSteps>99)
             {
                 mcam.GetComponent<Camera>().enabled = true;
                 cam4.GetComponent<Camera>().enabled = false;
