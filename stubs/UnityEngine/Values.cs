@@ -46,7 +46,9 @@ namespace UnityEngine
     {
         public Vector3 eulerAngles;
 
-        /// <summary>Read back as the engine reads a rotation: x within -90..90, each angle within 0..360.</summary>
+        /// <summary>
+        /// Read back as the engine reads a rotation: x within -90..90, each angle within 0..360.
+        /// </summary>
         public static Quaternion Euler(float x, float y, float z)
         {
             x = Wrap(x);
